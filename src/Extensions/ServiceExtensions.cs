@@ -1,0 +1,6 @@
+namespace Website.Shared.Extensions
+{
+    public class ServiceExtensions
+    {
+    }
+}
