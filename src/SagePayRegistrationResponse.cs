@@ -21,19 +21,13 @@ namespace Website.Shared
 
             foreach (var line in response.Split("\r\n", StringSplitOptions.RemoveEmptyEntries))
             {
-                var parts = line.Split('=');
+                // Only the first '=' separates, so a value holding '=' is kept whole.
+                var parts = line.Split('=', 2);
                 // Each name must match a property name exactly, case included. Any other name
                 // makes the dictionary throw KeyNotFoundException.
                 var property = properties[parts[0]];
 
                 property.SetValue(this, parts[1]);
-
-                // Splitting on '=' also splits a value that contains '='. A third part is joined
-                // back on, so "NextURL=a=b" stores "a=b".
-                if (parts.Length == 3)
-                {
-                    property.SetValue(this, property.GetValue(this)?.ToString() + '=' + parts[2]);
-                }
             }
         }
 

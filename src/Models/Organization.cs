@@ -19,10 +19,9 @@ public class Organization
     public string color { get; set; }
     public bool HasManager { get; set; } = false;
     /// <summary>
-    /// Initialised with null! so the compiler accepts it as non-null, yet nothing here assigns it;
-    /// it stays null until filled.
+    /// Nothing here assigns it, so it reads as None until filled.
     /// </summary>
-    public Subscription Subscription { get; set; } = null!;
+    public Subscription Subscription { get; set; }
     public List<Invite> invites { get; set; }
     public DashboardPacket GraphPacket { get; set; }
 

@@ -1,0 +1,9 @@
+namespace Website.Shared
+{
+    /// <summary>
+    /// Which kit a kit builder item or stage belongs to.
+    /// </summary>
+    public enum ClassifiedKitType
+    {
+    }
+}

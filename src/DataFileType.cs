@@ -1,0 +1,9 @@
+namespace Website.Shared
+{
+    /// <summary>
+    /// Kind of a downloadable data file.
+    /// </summary>
+    public enum DataFileType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Website.Shared
+{
+    /// <summary>
+    /// How a voucher's DiscountAmount is applied.
+    /// </summary>
+    public enum DiscountType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Website.Shared.Models
+{
+    /// <summary>
+    /// A Battlemetrics organisation linked to an organisation.
+    /// </summary>
+    public class BattlemetricsOrg
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Website.Shared.Models
+{
+    /// <summary>
+    /// Terms on which two organisations share data.
+    /// </summary>
+    public class SharingAgreement
+    {
+    }
+}

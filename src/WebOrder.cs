@@ -1,0 +1,9 @@
+namespace Website.Shared
+{
+    /// <summary>
+    /// Header of an order placed on the web shop.
+    /// </summary>
+    public class WebOrder
+    {
+    }
+}
