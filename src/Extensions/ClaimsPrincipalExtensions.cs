@@ -16,11 +16,10 @@ namespace Website.Shared.Extensions
         {
             userId = 0;
 
-            // A missing or empty name returns false with userId left at 0.
+            // A missing, empty or non-integer name returns false with userId left at 0.
             if( !string.IsNullOrEmpty( principal.Identity?.Name ) )
             {
-                Int32.TryParse( principal.Identity!.Name, out userId );
-                return true;
+                return Int32.TryParse( principal.Identity!.Name, out userId );
             }
             
             return false;

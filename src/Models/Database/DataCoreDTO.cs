@@ -658,8 +658,8 @@ namespace Website.Shared.Models.Database
 
         public static async Task UpdateConfiguration(HttpClient httpClient, TaldevelConfiguration config, Guid publicID)
         {
-            // Exceptions are written to the console and not rethrown, so the task completes either
-            // way.
+            // Exceptions are written to the console and rethrown, so a failed request is not taken
+            // for a saved configuration.
             try
             {
                 // The config is serialized twice, first to a string stored in Data and then as
@@ -672,7 +672,7 @@ namespace Website.Shared.Models.Database
 
                 var response = await httpClient.PostAsync($"api/DataCore/UpdateConfiguration/{publicID}", new StringContent(JsonConvert.SerializeObject(configPackage), Encoding.UTF8, "application/json"));
             }
-            catch (Exception ex) { Console.WriteLine(ex); }
+            catch (Exception ex) { Console.WriteLine(ex); throw; }
             Console.WriteLine(2);
         }
 
