@@ -4,7 +4,7 @@ using Website.Shared.Util;
 namespace Website.Shared.Tests;
 
 /// <summary>
-/// Jobs 1 to 3: the game item catalogue, product page addresses and product search.
+/// The game item catalogue, product page addresses and product search.
 /// </summary>
 public class CatalogueTests
 {

@@ -1,7 +1,7 @@
 namespace Website.Shared.Tests;
 
 /// <summary>
-/// Jobs 4 to 6: the card gateway's registration reply and basket line, and choosing transactions
+/// The card gateway's registration reply and basket line, and choosing transactions
 /// to pay.
 /// </summary>
 public class CheckoutTests

@@ -6,7 +6,7 @@ using UtilExtensions = Website.Shared.Util.Extensions;
 namespace Website.Shared.Tests;
 
 /// <summary>
-/// Jobs 7 and 8: the signed-in user's ID and the small helpers.
+/// The signed-in user's ID and the small helpers.
 /// </summary>
 public class HelperTests
 {

@@ -8,7 +8,7 @@ using static Website.Server.Features.Bases.RustManifestDTO;
 namespace Website.Shared.Tests;
 
 /// <summary>
-/// Job 9: the DTOs survive a round trip as their users send them.
+/// The DTOs survive a round trip as their users send them.
 /// </summary>
 public class JsonTests
 {

@@ -6,7 +6,7 @@ using static Website.Shared.Tests.DataCore.StandInFixture;
 namespace Website.Shared.Tests.DataCore;
 
 /// <summary>
-/// Jobs 18 and 19: the to-do board and the configuration.
+/// The to-do board and the configuration.
 /// </summary>
 public class BoardAndConfigurationTests : IClassFixture<StandInFixture>
 {

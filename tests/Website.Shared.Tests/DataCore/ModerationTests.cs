@@ -5,7 +5,7 @@ using static Website.Shared.Tests.DataCore.StandInFixture;
 namespace Website.Shared.Tests.DataCore;
 
 /// <summary>
-/// Jobs 15 to 17: players, alerts and the dashboard, and mutes.
+/// Players, alerts and the dashboard, and mutes.
 /// </summary>
 public class ModerationTests : IClassFixture<StandInFixture>
 {

@@ -5,7 +5,7 @@ using static Website.Shared.Tests.DataCore.StandInFixture;
 namespace Website.Shared.Tests.DataCore;
 
 /// <summary>
-/// Job 12: organisations.
+/// Organisations.
 /// </summary>
 public class OrganisationTests : IClassFixture<StandInFixture>
 {
@@ -47,7 +47,7 @@ public class OrganisationTests : IClassFixture<StandInFixture>
 }
 
 /// <summary>
-/// Job 13: members and invites.
+/// Members and invites.
 /// </summary>
 public class MemberTests : IClassFixture<StandInFixture>
 {

@@ -6,7 +6,7 @@ using static Website.Shared.Tests.DataCore.StandInFixture;
 namespace Website.Shared.Tests.DataCore;
 
 /// <summary>
-/// Job 14: an organisation's game servers.
+/// An organisation's game servers.
 /// </summary>
 public class ServerTests : IClassFixture<StandInFixture>
 {

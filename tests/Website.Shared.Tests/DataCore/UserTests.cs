@@ -5,7 +5,7 @@ using static Website.Shared.Tests.DataCore.StandInFixture;
 namespace Website.Shared.Tests.DataCore;
 
 /// <summary>
-/// Job 10: who the signed-in user is and what they may do.
+/// Who the signed-in user is and what they may do.
 /// </summary>
 public class WhoAmITests : IClassFixture<StandInFixture>
 {
@@ -49,7 +49,7 @@ public class WhoAmITests : IClassFixture<StandInFixture>
 }
 
 /// <summary>
-/// Job 11: the user's own account.
+/// The user's own account.
 /// </summary>
 public class MyAccountTests : IClassFixture<StandInFixture>
 {
