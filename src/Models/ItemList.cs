@@ -731,14 +731,14 @@ namespace Website.Shared.Models
             return string.Empty;
         }
         /// <summary>
-        /// Despite the parameter name, the lookup is by short internal name, for example
-        /// "rifle.ak", not the display name "Assault Rifle". Returns null when nothing matches.
+        /// The lookup is by short internal name, for example "rifle.ak", not the display name
+        /// "Assault Rifle". Returns null when nothing matches.
         /// </summary>
-        public static ItemMetadata GetItemFromName(string name)
+        public static ItemMetadata GetItemFromName(string shortName)
         {
             // The match is exact and case-sensitive. A null argument makes TryGetValue throw
             // ArgumentNullException instead of returning null.
-            if (ShortNameToItem.TryGetValue(name, out ItemMetadata data))
+            if (ShortNameToItem.TryGetValue(shortName, out ItemMetadata data))
                 return data;
             // Null signals that no item has this short name. Callers must check for it before
             // reading members.

@@ -400,9 +400,9 @@ namespace Website.Shared.Models.Database
             var response = await httpClient.PostAsync($"api/DataCore/UpdateServer/{OrgID}/{Address}/{Port}", new StringContent(JsonConvert.SerializeObject(server), Encoding.UTF8, "application/json"));
         }
 
-        public static async Task<Dictionary<int, string>> AddMute(HttpClient httpClient, MuteData embed, Guid OrgID, Guid ServerID)
+        public static async Task<Dictionary<int, string>> AddMute(HttpClient httpClient, MuteData mute, Guid OrgID, Guid ServerID)
         {
-            var response = await httpClient.PostAsync($"api/DataCore/AddMute/{OrgID}/{ServerID}", new StringContent(JsonConvert.SerializeObject(embed), Encoding.UTF8, "application/json"));
+            var response = await httpClient.PostAsync($"api/DataCore/AddMute/{OrgID}/{ServerID}", new StringContent(JsonConvert.SerializeObject(mute), Encoding.UTF8, "application/json"));
             // Accepts any 2xx status, unlike the readers that require exactly 200. Returns null on
             // failure.
             if (!response.IsSuccessStatusCode)
